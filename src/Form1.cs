@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Threading;
 
@@ -31,10 +32,18 @@ namespace melreRa
         public string lastData;
         public Int32 acknowledge;
 
+        /// <summary>
+        /// The radio buttons in the order of the protocol's operation and memory type digits.
+        /// </summary>
+        private RadioButton[] operations;
+        private RadioButton[] memoryTypes;
+
         public Form1()
         {
             try { 
                 InitializeComponent();
+                operations = new RadioButton[] { oprRead, oprWrite, oprInfo };
+                memoryTypes = new RadioButton[] { typeSram, typeIEeprom, typeFunction, typeFlash, typeSEeprom };
                 dataType = 0;
                 acknowledge = 0;
                 glData = "";
@@ -529,6 +538,360 @@ namespace melreRa
             Monitor.Enter(this);
             PS = 0;
             Monitor.Exit(this);
+        }
+
+        /// <summary>
+        /// Shows "Port isn't openned" in red and returns false when the port is closed.
+        /// </summary>
+        private bool portOpen()
+        {
+            if (serialPort1.IsOpen == false)
+            {
+                Color firstColor = Color.Red;
+                statusText.ForeColor = firstColor;
+                statusText.Text = "Port isn't openned";
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Adds the bytes of space-separated decimal values to bytes. A value is one byte, 0 to
+        /// 255; one that starts with zero is a 16-bit unsigned integer, 0 to 65535, added high
+        /// byte first. Example: "65 066" gives 0x41, 0x00, 0x42. Returns null, or why a value is
+        /// not allowed.
+        /// </summary>
+        private string valuesToBytes(string values, List<byte> bytes)
+        {
+            UInt16 number;
+
+            foreach (string value in values.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                if (UInt16.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out number) == false)
+                {
+                    return "value \"" + value + "\" is not a number from 0 to 65535";
+                }
+                if (value[0] == '0')
+                {
+                    bytes.Add((byte)(number >> 8));
+                    bytes.Add((byte)number);
+                }
+                else if (number > 255)
+                {
+                    return "value \"" + value + "\" is over 255 (start it with 0 for 16 bits)";
+                }
+                else
+                {
+                    bytes.Add((byte)number);
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Adds one byte per character of text, as it is.
+        /// </summary>
+        private void textToBytes(string text, List<byte> bytes)
+        {
+            foreach (char c in text)
+            {
+                bytes.Add((byte)c);
+            }
+        }
+
+        /// <summary>
+        /// Returns the place of the checked button in buttons, which is its protocol digit.
+        /// </summary>
+        private Int32 checkedIndex(RadioButton[] buttons)
+        {
+            Int32 i;
+            for (i = 0; i < buttons.Length; i++)
+            {
+                if (buttons[i].Checked == true)
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Writes bytes to the port as they are and lists them in the Data Log.
+        /// </summary>
+        private void writePlain(List<byte> bytes)
+        {
+            serialPort1.Write(bytes.ToArray(), 0, bytes.Count);
+            SetTextLogBox("Sent plain: " + BitConverter.ToString(bytes.ToArray()).Replace('-', ' '));
+        }
+
+        /// <summary>
+        /// Sends the Value Plain values as bytes, then the String Plain text, each only while its
+        /// check box is ticked, then "\r\n" when newLine is 1. A value that is not allowed sends
+        /// nothing.
+        /// </summary>
+        private void sendPlain(object sender, EventArgs e, int newLine)
+        {
+            List<byte> bytes = new List<byte>();
+            string error = null;
+
+            if (portOpen() == false)
+            {
+                return;
+            }
+            if (valuePlain.Checked == true)
+            {
+                error = valuesToBytes(plainValue.Text, bytes);
+            }
+            if (error != null)
+            {
+                SetTextLogBox("Plain data not sent: " + error);
+                return;
+            }
+            if (stringPlain.Checked == true)
+            {
+                textToBytes(plainString.Text, bytes);
+            }
+            if (newLine == 1)
+            {
+                textToBytes("\r\n", bytes);
+            }
+            writePlain(bytes);
+        }
+
+        private void onlyNLBtn_Click(object sender, EventArgs e)
+        {
+            List<byte> bytes = new List<byte>();
+
+            if (portOpen() == true)
+            {
+                textToBytes("\r\n", bytes);
+                writePlain(bytes);
+            }
+        }
+
+        /// <summary>
+        /// Hands the command in the form's fields to the sender as a batch of one.
+        /// </summary>
+        private void commandBtn_Click(object sender, EventArgs e)
+        {
+            if (portOpen() == false)
+            {
+                return;
+            }
+            Monitor.Enter(this);
+            packetList[0, 0] = dataAddress.Text;
+            packetList[0, 1] = valueCMD.Checked ? dataValue.Text : "";
+            packetList[0, 2] = stringCMD.Checked ? dataString.Text : "";
+            packetIndex = 0;
+            packetCount = 1;
+            PS = 1;
+            Monitor.Exit(this);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (portOpen() == false)
+            {
+                return;
+            }
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                sendCmdFile(openFileDialog1.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Hands the commands of a CMD file to the sender, one a line, as "address;values;text"
+        /// (a missing column is empty). Blank lines are skipped, and lines past packetList's
+        /// capacity are left out.
+        /// </summary>
+        public void sendCmdFile(string fileName)
+        {
+            string[] columns;
+            Int32 rows = 0;
+            Int32 skipped = 0;
+            Int32 i;
+
+            lines = System.IO.File.ReadAllLines(fileName);
+            Monitor.Enter(this);
+            foreach (string line in lines)
+            {
+                if (line.Trim().Length == 0)
+                {
+                    continue;
+                }
+                if (rows == packetList.GetLength(0))
+                {
+                    skipped++;
+                    continue;
+                }
+                columns = line.Split(new char[] { ';' }, 3);
+                for (i = 0; i < 3; i++)
+                {
+                    packetList[rows, i] = (i < columns.Length) ? columns[i] : "";
+                }
+                rows++;
+            }
+            packetIndex = 0;
+            packetCount = rows;
+            if (rows > 0)
+            {
+                PS = 1;
+            }
+            Monitor.Exit(this);
+            if (skipped > 0)
+            {
+                Color firstColor = Color.Red;
+                statusText.ForeColor = firstColor;
+                statusText.Text = skipped + " lines left out: at most " + rows + " commands are sent";
+            }
+        }
+
+        /// <summary>
+        /// Builds "#" + operation digit + memory type digit + 4 hex digits of address + data as hex
+        /// pairs + "#", with the operation and memory type checked on the form. Returns null, or
+        /// why the command can't be sent.
+        /// </summary>
+        private string makePacket(string address, string values, string text, out string packet)
+        {
+            List<byte> bytes = new List<byte>();
+            UInt16 number;
+            string error;
+
+            packet = null;
+            if (UInt16.TryParse(address.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out number) == false)
+            {
+                return "address \"" + address + "\" is not a number from 0 to 65535";
+            }
+            error = valuesToBytes(values, bytes);
+            if (error != null)
+            {
+                return error;
+            }
+            textToBytes(text, bytes);
+            packet = "#" + checkedIndex(operations) + checkedIndex(memoryTypes) + number.ToString("X4")
+                + BitConverter.ToString(bytes.ToArray()).Replace("-", "") + "#";
+            return null;
+        }
+
+        /// <summary>
+        /// Sender loop that runs on its own thread until releaseSerial drops to zero. While PS is
+        /// 1 it sends packetList's rows from packetIndex on, each after the bench answered the one
+        /// before or 2 seconds passed, and sets PS back to 0 at packetCount. The lock is not held
+        /// while the Data Log is written, because stopSending_Click takes it on the UI thread.
+        /// </summary>
+        private void sendPacket()
+        {
+            string packet;
+            string error;
+            Int32 row;
+            Int32 waited;
+
+            while (releaseSerial != 0)
+            {
+                row = -1;
+                packet = null;
+                error = null;
+                Monitor.Enter(this);
+                if ((PS == 1) && (packetIndex < packetCount))
+                {
+                    row = packetIndex;
+                    error = makePacket(packetList[row, 0], packetList[row, 1], packetList[row, 2], out packet);
+                    if ((error == null) && (serialPort1.IsOpen == true))
+                    {
+                        packetRes = 0;
+                        serialPort1.Write(packet);
+                    }
+                }
+                Monitor.Exit(this);
+                if (row < 0)
+                {
+                    Thread.Sleep(50);
+                    continue;
+                }
+                if (error != null)
+                {
+                    SetTextLogBox("Command " + (row + 1) + " not sent: " + error);
+                }
+                else
+                {
+                    SetTextLogBox("Sent: " + packet);
+                    waited = 0;
+                    while ((packetRes == 0) && (PS == 1) && (releaseSerial != 0) && (waited < 2000))
+                    {
+                        Thread.Sleep(10);
+                        waited += 10;
+                    }
+                    if (packetRes == 0)
+                    {
+                        SetTextLogBox("No response to command " + (row + 1));
+                    }
+                }
+                // A stop while the command was out leaves packetIndex on it.
+                Monitor.Enter(this);
+                if (PS == 1)
+                {
+                    packetIndex++;
+                    if (packetIndex >= packetCount)
+                    {
+                        PS = 0;
+                    }
+                }
+                Monitor.Exit(this);
+            }
+        }
+
+        /// <summary>
+        /// Takes the response in glData: operation digit, memory type digit, 4 hex digits of
+        /// address, ACK digit (1 ACK, 0 NACK), then the data as hex pairs. Example: "000010141004243"
+        /// is a read of on-chip SRAM at 16, ACK, data "41004243". A piece that is not a whole
+        /// response changes nothing.
+        /// </summary>
+        private void parsePacketData()
+        {
+            string packet = glData;
+            Int32 i;
+            Int32 operation;
+            Int32 memoryType;
+            Int32 address;
+            Int32 ack;
+
+            if (packet.Length < 7)
+            {
+                return;
+            }
+            for (i = 0; i < packet.Length; i++)
+            {
+                if (char2hex(packet[i]) < 0)
+                {
+                    return;
+                }
+            }
+            operation = char2hex(packet[0]);
+            memoryType = char2hex(packet[1]);
+            ack = char2hex(packet[6]);
+            if ((operation >= operations.Length) || (memoryType >= memoryTypes.Length) || (ack > 1))
+            {
+                return;
+            }
+            address = 0;
+            for (i = 2; i < 6; i++)
+            {
+                address = (address << 4) + char2hex(packet[i]);
+            }
+            lastData = packet.Substring(7);
+            SetTextResType(memoryTypes[memoryType].Text);
+            SetTextResOperation(operations[operation].Text);
+            SetTextResAddress(address.ToString());
+            SetTextInputACK((ack == 1) ? "ACK" : "NACK");
+            SetTextResData(lastData);
+            if (convText.Checked == true)
+            {
+                this.Invoke(new EventHandler(convText_CheckedChanged), new object[] { this, EventArgs.Empty });
+            }
+            SetTextLogBox("Received: #" + packet + "#");
+            acknowledge = ack;
+            packetRes = 1;
         }
     }
 }
