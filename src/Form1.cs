@@ -759,7 +759,7 @@ namespace melreRa
             string error;
 
             packet = null;
-            if (UInt16.TryParse(address.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out number) == false)
+            if (UInt16.TryParse(address, NumberStyles.None, CultureInfo.InvariantCulture, out number) == false)
             {
                 return "address \"" + address + "\" is not a number from 0 to 65535";
             }
@@ -821,10 +821,6 @@ namespace melreRa
                     {
                         Thread.Sleep(10);
                         waited += 10;
-                    }
-                    if (packetRes == 0)
-                    {
-                        SetTextLogBox("No response to command " + (row + 1));
                     }
                 }
                 // A stop while the command was out leaves packetIndex on it.
