@@ -93,7 +93,9 @@ namespace melreRa
         {
             if (serialPort1.IsOpen)
             {
+                Monitor.Enter(this);
                 serialPort1.Close();
+                Monitor.Exit(this);
                 releaseSerial = 0;
                 thrSRec.Join(500);
                 thr.Join(500);
@@ -155,8 +157,8 @@ namespace melreRa
                 if (serialPort1.IsOpen == false)
                 {
                     serialPort1.PortName = comPorts.Text;
-                    // int.Parse throws FormatException for non-numeric speed text. Only
-                    // UnauthorizedAccessException is caught here.
+                    // A speed that is not a positive number, or a port that can't be opened,
+                    // throws and is shown in red below.
                     serialPort1.BaudRate = int.Parse(baudRate.Text);
                     serialPort1.Open();
                     Color secondColor = Color.Black;
@@ -184,6 +186,12 @@ namespace melreRa
                 firstColor = Color.Red;
                 statusText.ForeColor = firstColor;
                 statusText.Text = "Unauthorized Access";
+            }
+            catch (Exception ex) when ((ex is FormatException) || (ex is OverflowException) || (ex is ArgumentException) || (ex is System.IO.IOException))
+            {
+                firstColor = Color.Red;
+                statusText.ForeColor = firstColor;
+                statusText.Text = ex.Message;
             }
         }
 
@@ -450,7 +458,11 @@ namespace melreRa
                     // The port is closed before releaseSerial is cleared, so the reader's IsOpen
                     // check stops reads as the loop winds down. Each Join waits at most 500 ms,
                     // and a thread that is still running after that is not waited for further.
+                    // It is closed under the lock, so never between the sender's IsOpen check and
+                    // its write.
+                    Monitor.Enter(this);
                     serialPort1.Close();
+                    Monitor.Exit(this);
                     Color firstColor = Color.Black;
                     statusText.ForeColor = firstColor;
                     statusText.Text = "Serial port was successfully closed";
@@ -505,25 +517,34 @@ namespace melreRa
 
             while (releaseSerial != 0)
             {
-                // BytesToRead is checked only while the port is open, because the port can be
-                // closed from the UI thread while this loop is still running.
-                if ((serialPort1.IsOpen == true) && (serialPort1.BytesToRead > 0))
+                try
                 {
-                    rdata = serialPort1.ReadExisting();
-                    SetTextSerialBox(rdata);
-                    // A read with no '#' gives one piece, so the whole chunk is appended to glData
-                    // and nothing is parsed yet.
-                    lines = rdata.Split('#');
-                    glData = glData+lines[0];
-                    for(count = 1; count < lines.Length; count++)
+                    // BytesToRead is checked only while the port is open, because the port can be
+                    // closed from the UI thread while this loop is still running.
+                    if ((serialPort1.IsOpen == true) && (serialPort1.BytesToRead > 0))
                     {
-                        // parsePacketData is called before glData is overwritten, because the
-                        // overwrite would lose the packet that was just completed.
-                        parsePacketData();
-                        glData = lines[count];
+                        rdata = serialPort1.ReadExisting();
+                        SetTextSerialBox(rdata);
+                        // A read with no '#' gives one piece, so the whole chunk is appended to glData
+                        // and nothing is parsed yet.
+                        lines = rdata.Split('#');
+                        glData = glData+lines[0];
+                        for(count = 1; count < lines.Length; count++)
+                        {
+                            // parsePacketData is called before glData is overwritten, because the
+                            // overwrite would lose the packet that was just completed.
+                            parsePacketData();
+                            glData = lines[count];
+
+                        }
 
                     }
-
+                }
+                catch (InvalidOperationException)
+                {
+                    // Disconnect can close the port between the IsOpen check and the read, and
+                    // closing the form can dispose it while an Invoke waits. The loop then ends
+                    // on releaseSerial.
                 }
                 Thread.Sleep(50);
             }
@@ -809,19 +830,27 @@ namespace melreRa
                     Thread.Sleep(50);
                     continue;
                 }
-                if (error != null)
+                try
                 {
-                    SetTextLogBox("Command " + (row + 1) + " not sent: " + error);
-                }
-                else
-                {
-                    SetTextLogBox("Sent: " + packet);
-                    waited = 0;
-                    while ((packetRes == 0) && (PS == 1) && (releaseSerial != 0) && (waited < 2000))
+                    if (error != null)
                     {
-                        Thread.Sleep(10);
-                        waited += 10;
+                        SetTextLogBox("Command " + (row + 1) + " not sent: " + error);
                     }
+                    else
+                    {
+                        SetTextLogBox("Sent: " + packet);
+                        waited = 0;
+                        while ((packetRes == 0) && (PS == 1) && (releaseSerial != 0) && (waited < 2000))
+                        {
+                            Thread.Sleep(10);
+                            waited += 10;
+                        }
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // Closing the form can dispose it while the Data Log's Invoke waits. The loop
+                    // then ends on releaseSerial.
                 }
                 // A stop while the command was out leaves packetIndex on it.
                 Monitor.Enter(this);

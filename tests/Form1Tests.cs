@@ -19,6 +19,14 @@ namespace melreRa.Tests
                 bench.Click("connectBtn");
                 Assert.Equal("Please Select Port Settings", bench.Status);
 
+                foreach (string[] settings in new[] { new[] { bench.Port, "fast" }, new[] { bench.Port + "-missing", "9600" } })
+                {
+                    bench.Set("comPorts", settings[0]);
+                    bench.Set("baudRate", settings[1]);
+                    bench.Click("connectBtn");
+                    Assert.NotEqual("", bench.Status);
+                    Assert.Null(bench.Form.thr);
+                }
                 bench.Connect();
                 bench.Click("disconnectBtn");
                 Assert.Equal("Serial port was successfully closed", bench.Status);
