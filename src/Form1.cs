@@ -73,7 +73,7 @@ namespace melreRa
             if (disposing)
             {
                 try {
-                    lo();
+                    shutdown();
                 }
                 finally{
                     base.Dispose(true);
@@ -89,7 +89,7 @@ namespace melreRa
         /// Shared shutdown for Dispose. The threads exist only when the port was opened through
         /// connectBtn_Click, so they are joined only when the port is still open.
         /// </summary>
-        private void lo()
+        private void shutdown()
         {
             if (serialPort1.IsOpen)
             {
