@@ -350,7 +350,7 @@ namespace melreRa
             this.plainBtn.Text = "Send Plain";
             this.toolTip1.SetToolTip(this.plainBtn, "Send as plain data");
             this.plainBtn.UseVisualStyleBackColor = true;
-            this.plainBtn.Click += new System.EventHandler(this.button2_Click);
+            this.plainBtn.Click += new System.EventHandler(this.plainBtn_Click);
             // 
             // label6
             // 
@@ -385,7 +385,7 @@ namespace melreRa
             this.resAddress.ReadOnly = true;
             this.resAddress.Size = new System.Drawing.Size(168, 20);
             this.resAddress.TabIndex = 21;
-            this.resAddress.TextChanged += new System.EventHandler(this.textBox3_TextChanged);
+            this.resAddress.TextChanged += new System.EventHandler(this.resAddress_TextChanged);
             // 
             // resData
             // 

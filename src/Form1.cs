@@ -132,7 +132,7 @@ namespace melreRa
                 comPorts.Text = portNames[0];
         }
 
-        private void textBox3_TextChanged(object sender, EventArgs e)
+        private void resAddress_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -195,7 +195,7 @@ namespace melreRa
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void plainBtn_Click(object sender, EventArgs e)
         {
             sendPlain(sender, e, 0);
         }
