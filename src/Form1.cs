@@ -140,12 +140,10 @@ namespace melreRa
         private void connectBtn_Click(object sender, EventArgs e)
         {
             statusText.Text = string.Empty;
-            Color firstColor;
           
             if (comPorts.Text == string.Empty || baudRate.Text == string.Empty)
             {
-                firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = "Please Select Port Settings";  
                 return;
             }
@@ -161,8 +159,7 @@ namespace melreRa
                     // throws and is shown in red below.
                     serialPort1.BaudRate = int.Parse(baudRate.Text);
                     serialPort1.Open();
-                    Color secondColor = Color.Black;
-                    statusText.ForeColor = secondColor;
+                    statusText.ForeColor = Color.Black;
                     statusText.Text = "Test Bench Connection Successfull";
                     disconnectBtn.Enabled = true;
                     connectBtn.Enabled = false;
@@ -176,21 +173,18 @@ namespace melreRa
                 }
                 else
                 {
-                    firstColor = Color.Red;
-                    statusText.ForeColor = firstColor;
+                    statusText.ForeColor = Color.Red;
                     statusText.Text = "Port isn't openned"; 
                 }
             }
             catch (UnauthorizedAccessException)
             {
-                firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = "Unauthorized Access";
             }
             catch (Exception ex) when ((ex is FormatException) || (ex is OverflowException) || (ex is ArgumentException) || (ex is System.IO.IOException))
             {
-                firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = ex.Message;
             }
         }
@@ -463,8 +457,7 @@ namespace melreRa
                     Monitor.Enter(this);
                     serialPort1.Close();
                     Monitor.Exit(this);
-                    Color firstColor = Color.Black;
-                    statusText.ForeColor = firstColor;
+                    statusText.ForeColor = Color.Black;
                     statusText.Text = "Serial port was successfully closed";
                     disconnectBtn.Enabled = false;
                     connectBtn.Enabled = true;
@@ -474,15 +467,13 @@ namespace melreRa
                 }
                 else
                 {
-                    Color secondColor = Color.Red;
-                    statusText.ForeColor = secondColor;
+                    statusText.ForeColor = Color.Red;
                     statusText.Text = "Port isn't openned";
                 }
             }
             catch (UnauthorizedAccessException)
             {
-                Color firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = "Unauthorized Access";
             }
         }
@@ -568,8 +559,7 @@ namespace melreRa
         {
             if (serialPort1.IsOpen == false)
             {
-                Color firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = "Port isn't openned";
                 return false;
             }
@@ -762,8 +752,7 @@ namespace melreRa
             Monitor.Exit(this);
             if (skipped > 0)
             {
-                Color firstColor = Color.Red;
-                statusText.ForeColor = firstColor;
+                statusText.ForeColor = Color.Red;
                 statusText.Text = skipped + " lines left out: at most " + rows + " commands are sent";
             }
         }
