@@ -252,13 +252,9 @@ namespace melreRa
         /// </summary>
         private void SetTextSerialBox(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.serialBox.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextSerialBox);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextSerialBox), new object[] { text });
             }
             else
             {
@@ -267,13 +263,9 @@ namespace melreRa
         }
         private void SetTextLogBox(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.logBox.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextLogBox);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextLogBox), new object[] { text });
             }
             else
             {
@@ -283,13 +275,9 @@ namespace melreRa
 
         private void SetTextInputACK(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.inputACK.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextInputACK);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextInputACK), new object[] { text });
             }
             else
             {
@@ -301,13 +289,9 @@ namespace melreRa
 
         private void SetTextResOperation(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.resOperation.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextResOperation);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextResOperation), new object[] { text });
             }
             else
             {
@@ -316,13 +300,9 @@ namespace melreRa
         }
         private void SetTextResType(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.resType.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextResType);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextResType), new object[] { text });
             }
             else
             {
@@ -331,13 +311,9 @@ namespace melreRa
         }
         private void SetTextResAddress(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.resAddress.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextResAddress);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextResAddress), new object[] { text });
             }
             else
             {
@@ -347,13 +323,9 @@ namespace melreRa
 
         private void SetTextResData(string text)
         {
-            object[] myArray = new object[1];
-            myArray[0] = text;
-
             if (this.resData.InvokeRequired == true)
             {
-                SetTextDelegate MyDelegate = new SetTextDelegate(SetTextResData);
-                this.Invoke(MyDelegate, myArray);
+                this.Invoke(new SetTextDelegate(SetTextResData), new object[] { text });
             }
             else
             {
