@@ -374,7 +374,7 @@ namespace melreRa
                         }
                         else
                         {
-                            sh = (Int32)(byVal - 'A' + 10);
+                            sh = byVal - 'A' + 10;
                         }
                         vl = (byte)((vl << 4) + sh);
                         if (Module1.isprint(vl) != 0)
